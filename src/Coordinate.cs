@@ -318,8 +318,51 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis // namespace begin
 		    }
 	    }
 
+	    /// <summary>
+		/// InitialSetandCalculation makes the fonts and fits the axes to the window
+		/// </summary>
+	    private void InitialSetandCalculation()
+	    {
+		    coordinateSystem = CreateGraphics();
+
+		    greatFontSize = 20;
+		    bigFontSize = 14;
+		    middleFontSize = 12;
+		    smallFontSize = 9;
+		    tinyFontSize = 8;
+		    microFontSize = 6;
+		    greatFont = new Font("Times New Roman", greatFontSize);
+		    bigFont = new Font("Times New Roman", bigFontSize);
+		    middleFont = new Font("Times New Roman", middleFontSize);
+		    smallFont = new Font("Times New Roman", smallFontSize);
+		    tinyFont = new Font("Times New Roman", tinyFontSize);
+		    microFont = new Font("Times New Roman", microFontSize);
+		    // The "Symbol" family draws "r", "s" and "m" as the Greek rho, sigma and mu.
+		    bigSymbolFont = new Font("Symbol", bigFontSize);
+		    middleSymbolFont = new Font("Symbol", middleFontSize);
+		    smallSymbolFont = new Font("Symbol", smallFontSize);
+		    tinySymbolFont = new Font("Symbol", tinyFontSize);
+
+		    // CoordinateTitle draws up to 110 px left of the Y axis and beyond the end of the X
+		    // axis, 90 px below the X axis and 70 px above the top, so one margin of 120 px
+		    // leaves room on every side.
+		    mapMargin = 120;
+		    XaxisLength = new Size(ClientSize.Width - 2*mapMargin, 0);
+		    YaxisLength = new Size(0, ClientSize.Height - 2*mapMargin);
+
+		    // One division, or one decade on a logarithmic axis, is this many pixels long.
+		    XaxisUnitLength = XaxisLength.Width / XaxisDivisionNo;
+		    YaxisUnitLength = YaxisLength.Height / YaxisDivisionNo;
+	    }
+
+	    /// <summary>
+		/// OriginPoint puts the origin at the lower-left corner of the axes
+		/// </summary>
 	    private void OriginPoint()
 	    {
+		    origin = new Point(mapMargin, ClientSize.Height - mapMargin);
+		    endPointofXaxis = new Point(origin.X + XaxisLength.Width, origin.Y);
+		    endPointofYaxis = new Point(origin.X, origin.Y - YaxisLength.Height);
         }
 
 	    /// <summary>

@@ -515,21 +515,21 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			{
 				secondGroupDiameter = diameter;
 				secondGroupPressure = averageP;
-				secondGroupStartNo = startNo+1;
+				secondGroupStartNo = startNo;
 				secondGroupEndNo = endOfLastGroupDataNo;
 			}
 			if (multiMapFlag & thirdMapFlag)// third group data to be drawn
 			{
 				thirdGroupDiameter = diameter;
 				thirdGroupPressure = averageP;
-				thirdGroupStartNo = startNo+1;
+				thirdGroupStartNo = startNo;
 				thirdGroupEndNo = endOfLastGroupDataNo;
 			}
 			if (multiMapFlag & fourthMapFlag)// fourth group data to be drawn
 			{
 				fourthGroupDiameter = diameter;
 				fourthGroupPressure = averageP;
-				fourthGroupStartNo = startNo+1;
+				fourthGroupStartNo = startNo;
 				fourthGroupEndNo = endOfLastGroupDataNo;
 			}
 		}

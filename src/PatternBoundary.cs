@@ -262,6 +262,28 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			f = a/Math.Pow(Re,s);
 			return f;
 		}
+		public void  GetBubblyDispersedbubbleBoundary(out int StartPoint, out int EndPoint)
+		{
+			double[] Ugs = new double[GridNumber];
+			double[] Uls = new double[GridNumber];
+			double c;
+
+			c = 4*(Math.Pow(d,0.429)*Math.Pow(St/Rol,0.089)/Math.Pow(Mul/Rol,0.072))*Math.Pow(g*(Rol-Rog)/Rol,0.446);
+			StartPoint = 0;
+			int i=StartPoint;
+			do
+			{
+				Ugs[i] = Math.Pow(10, Math.Log10(MinUgs)+i*Xstep);
+				// Same correlation as GetDispersedbubbleBubblyBoundaryB: Uls = c - Ugs.
+				Uls[i] = c-Ugs[i];
+				BubblyDispersedbubbleBoundary[i].X = (float)Ugs[i];
+				BubblyDispersedbubbleBoundary[i].Y = (float)Uls[i];
+				i++;
+			} while (Uls[i-1]>(double)0.48/criticalVoidFraction1*Ugs[i-1]);
+			// Ends at the first point on or below the dispersed-bubble/churn line Uls =
+			// (0.48/0.52)·Ugs, where GetDispersedbubbleChurnBoundary starts that line.
+			EndPoint = i-1;
+		}
 		public void  GetDispersedbubbleChurnBoundary(out int StartPoint, out int EndPoint)
 		{
 			int crossBBDBbpoint, i;
@@ -1169,10 +1191,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				Uls[i] = UB[i]-Ugs[i];
 				if (StartPoint==0 && Ugs[i]>=MinUgs && Uls[i]>=MinUls)
 					StartPoint = i;
-				// Writes into DispersedbubbleBubblyBoundaryE, not DispersedbubbleChurnBoundaryE,
-				// so calling this overwrites the bubbly curve's points.
-				DispersedbubbleBubblyBoundaryE[i].X = (float)Ugs[i];
-				DispersedbubbleBubblyBoundaryE[i].Y = (float)Uls[i];
+				DispersedbubbleChurnBoundaryE[i].X = (float)Ugs[i];
+				DispersedbubbleChurnBoundaryE[i].Y = (float)Uls[i];
 				i++;
 			} while (Ugs[i-1]<MaxUgs && Uls[i-1]<MaxUls);
 			EndPoint = i-1;
