@@ -126,39 +126,39 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		{
 			// A new comparison starts with the first map, so no later group is left over.
 			sourceFile2of4 = sourceFile3of4 = sourceFile4of4 = null;
-			sourceFile1of4 = OpenResultTable();
-			DrawComparingMap(1, sourceFile1of4);
+			DrawComparingMap(1, OpenResultTable());
 		}
 
 		public void DrawSecondMap()
 		{
-			sourceFile2of4 = OpenResultTable();
-			DrawComparingMap(2, sourceFile2of4);
+			DrawComparingMap(2, OpenResultTable());
 		}
 
 		public void DrawThirdMap()
 		{
-			sourceFile3of4 = OpenResultTable();
-			DrawComparingMap(3, sourceFile3of4);
+			DrawComparingMap(3, OpenResultTable());
 		}
 
 		public void DrawFourthMap()
 		{
-			sourceFile4of4 = OpenResultTable();
-			DrawComparingMap(4, sourceFile4of4);
+			DrawComparingMap(4, OpenResultTable());
 		}
 
-		// Loads group n (1 to 4) of the comparing map; a null file loads nothing. Each file
-		// dialog wipes what the window showed, so the axes and every loaded group are drawn
+		// Loads group n (1 to 4) of the comparing map; a null file leaves the group out. Each
+		// file dialog wipes what the window showed, so the axes and every loaded group are drawn
 		// again, with marker A, B, C or D.
 		private void DrawComparingMap(int n, string fileName)
 		{
 			singleMapFlag = false;
 			multiMapFlag = true;
-			firstMapFlag = (n == 1);
-			secondMapFlag = (n == 2);
-			thirdMapFlag = (n == 3);
-			fourthMapFlag = (n == 4);
+			firstMapFlag = secondMapFlag = thirdMapFlag = fourthMapFlag = false;
+			switch (n)
+			{
+				case 1: firstMapFlag = true; sourceFile1of4 = fileName; break;
+				case 2: secondMapFlag = true; sourceFile2of4 = fileName; break;
+				case 3: thirdMapFlag = true; sourceFile3of4 = fileName; break;
+				case 4: fourthMapFlag = true; sourceFile4of4 = fileName; break;
+			}
 			if (fileName != null)
 				sourceData(fileName);
 
