@@ -70,8 +70,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			return openFileDialog.FileName;
 		}
 
-		// Shows the window and draws the axes. Refresh paints the background first, so it does
-		// not wipe what is drawn after it.
+		// Shows the window and draws the axes. The window first takes the paints that showing it
+		// or closing a dialog asked for, and Refresh paints the background, so neither wipes what
+		// is drawn after it.
 		private void ShowCoordinate()
 		{
 			this.Show();

@@ -48,6 +48,10 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 			PointF row = (PointF)TestFiles.Call(graph, "mapLocation", x[0], y[0]);
 			Assert.Equal(origin.X + 2 * unitX, row.X, 3);
 			Assert.Equal(origin.Y - unitY, row.Y, 3);
+
+			// closing the map only hides it, for the next drawing
+			graph.Close();
+			Assert.False(graph.Visible || graph.IsDisposed);
 			graph.Dispose();
 		}
 
