@@ -323,6 +323,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis // namespace begin
 		/// </summary>
 	    private void InitialSetandCalculation()
 	    {
+		    // The surface of the previous drawing is released first.
+		    if (coordinateSystem != null)
+			    coordinateSystem.Dispose();
 		    coordinateSystem = CreateGraphics();
 
 		    greatFontSize = 20;
@@ -443,10 +446,11 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis // namespace begin
 				    XaxisScaleValue[i] = Xmin * Math.Pow(10,i);
 	            }
 
-				// Plain tick labels are used only when both axes lie within 0.0001 to 1000000;
-				// otherwise each label is written as "1.0E" plus its base-10 exponent. The same
-				// test is used for the Y labels, so both axes always switch format together.
-				if(Xmin >= 0.0001 && Xmax <= 1000000 && Ymin >= 0.0001 && Ymax <= 1000000)
+				// Plain tick labels are used on a linear axis, and on a logarithmic one when both
+				// axes lie within 0.0001 to 1000000; otherwise each decade label is written as
+				// "1.0E" plus its base-10 exponent. The same test is used for the Y labels, so
+				// both logarithmic axes always switch format together.
+				if(XaxisScale == "Linear" || (Xmin >= 0.0001 && Xmax <= 1000000 && Ymin >= 0.0001 && Ymax <= 1000000))
 					stringOfXvariable = XaxisScaleValue[i].ToString();
 				else
 					stringOfXvariable = "1.0E" + Math.Log10(XaxisScaleValue[i]).ToString();
@@ -519,7 +523,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis // namespace begin
 				    YaxisScaleValue[k] = Ymin * Math.Pow(10,k);
 	            }
 
-				if(Xmin >= 0.0001 && Xmax <= 1000000 && Ymin >= 0.0001 && Ymax <= 1000000)
+				if(YaxisScale == "Linear" || (Xmin >= 0.0001 && Xmax <= 1000000 && Ymin >= 0.0001 && Ymax <= 1000000))
 					stringOfYvariable = YaxisScaleValue[k].ToString();
 				else
 					stringOfYvariable = "1.0E" + Math.Log10(YaxisScaleValue[k]).ToString();
@@ -559,6 +563,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis // namespace begin
 		            }
 	            }
 	        }
+		    axisPen.Dispose();
+		    v_right_aligned_format.Dispose();
+		    v_center_aligned_format.Dispose();
         }
 
 	    /// <summary>

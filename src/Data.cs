@@ -188,10 +188,11 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		// read the dialog data from a txt file
 		private void GetDataFromTxtFile(string fileName)
 		{// fileName : input file name
+			StreamReader sReader = null;
 			try
-			{// open file 
-				FileStream aFile = new FileStream(fileName,FileMode.Open);
-				StreamReader sReader = new StreamReader(aFile);
+			{// open file for reading, also while another program holds it open
+				FileStream aFile = new FileStream(fileName,FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
+				sReader = new StreamReader(aFile);
 		
 				string txtLine = null;
 				// jump first two lines of the file
@@ -246,8 +247,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 						for(int j=0;j<dataColumn;j++)
 						{
 							// Every line needs at least 12 tab-separated fields. A shorter line
-							// throws inside Split indexing, and the general catch below then stops
-							// reading with only a console message.
+							// throws inside Split indexing, which stops reading and goes on to the
+							// caller.
 							data[dataNo,j] = originalData[dataNo].Split('\t')[j];
 						}
 					}
@@ -256,16 +257,22 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					dataNo++;
 				}
 				while (originalData[dataNo-1] != null);		
-				// close the file   
-				sReader.Close();
 			}
 			catch (FileNotFoundException e)
 			{
 				Console.WriteLine(e.Message);
+				throw;
 			}
 			catch 
 			{
 				Console.WriteLine("Cannot open file.");
+				throw;
+			}
+			finally
+			{
+				// close the file, also when reading failed
+				if (sReader != null)
+					sReader.Close();
 			}
 		}
 		// calculate each dimension of the fluids for all data.
@@ -314,9 +321,10 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			averageT /= i1;	
 			averageP /= i1;	
 		
-			// fluid
-			fluid = data[0,10];
-			// Any label other than these two is handled as R134a.
+			// fluid, from the column after the flow pattern in the group's first row
+			fluid = data[startNo,11];
+			// Any label other than these two, such as the empty column of a table that Save Data
+			// wrote, is handled as R134a.
 			if (fluid!="Air-Water" && fluid!="Steam-Water")  fluid = "R134a";
 
 			// get the fluid parameters : density and viscosity etc
@@ -334,7 +342,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					gasViscosity = airWater1bar25C.VapourViscosity;
 					surfaceTension = airWater1bar25C.SurfaceTension;
 					// recalculate superficial velocity and mass flux
-					for (int i=0;i<i1;i++)
+					for (int i=startNo;i<endOfLastGroupDataNo;i++)
 					{
 						// Quality is recomputed from superficial velocities as x =
 						// Ugs*rho_g/(Ugs*rho_g+Uls*rho_l). If both velocities are zero this is
@@ -346,6 +354,18 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 						massFlowRate[i]=massFlux[i]*3600*Math.PI*Math.Pow(diameter,2)/4;// kg/h
 					}					
 				}
+			}
+			else if (fluid == "Steam-Water")
+			{
+				// Saturated steam and water at 34.5 bar, or at 69 bar above the middle of the two.
+				SteamWater34barProperty steamWater34bar = new SteamWater34barProperty();
+				SteamWater69barProperty steamWater69bar = new SteamWater69barProperty();
+				bool at69bar = averageP > (steamWater34bar.Pressure+steamWater69bar.Pressure)/2;
+				liquidDensity = at69bar ? steamWater69bar.LiquidDensity : steamWater34bar.LiquidDensity;
+				gasDensity = at69bar ? steamWater69bar.VapourDensity : steamWater34bar.VapourDensity;
+				liquidViscosity = at69bar ? steamWater69bar.LiquidViscosity : steamWater34bar.LiquidViscosity;
+				gasViscosity = at69bar ? steamWater69bar.VapourViscosity : steamWater34bar.VapourViscosity;
+				surfaceTension = at69bar ? steamWater69bar.SurfaceTension : steamWater34bar.SurfaceTension;
 			}
 			else
 			{

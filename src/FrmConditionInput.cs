@@ -227,9 +227,15 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 		private void cmdReturn_Click(object sender, System.EventArgs e)
 		{
-            // Parses with the current culture; empty or non-numeric text throws FormatException
-            // before Close is reached, and the previous value is kept.
-            setDiameter=double.Parse(txtDiameter.Text);
+            // Parses with the current culture; empty or non-numeric text turns the box red and
+            // keeps the form open, and the previous value is kept.
+            double diameter;
+            if (!double.TryParse(txtDiameter.Text, out diameter))
+            {
+                txtDiameter.BackColor = Color.Red;
+                return;
+            }
+            setDiameter=diameter;
 			Close();
 		}
 

@@ -119,9 +119,15 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 		private void cmdReturn_Click(object sender, System.EventArgs e)
 		{
-            // Empty or non-numeric text throws FormatException before Close is reached; the value
-            // is not checked against any range.
-            setQuality=double.Parse(txtQuality.Text);
+            // Empty or non-numeric text turns the box red and keeps the form open; the value is
+            // not checked against any range.
+            double quality;
+            if (!double.TryParse(txtQuality.Text, out quality))
+            {
+                txtQuality.BackColor = Color.Red;
+                return;
+            }
+            setQuality=quality;
 			Close();
 
 		}

@@ -91,10 +91,28 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				DrawSingleMap(sourceFile);
 		}
 
+		// After a table that cannot be read, Check Models finds no map to draw under its lines.
 		private void DrawSingleMap(string fileName)
 		{
-			sourceData(fileName);
-			DrawDataMap();
+			if (ReadResultTable(fileName))
+				DrawDataMap();
+			else
+				sourceFile = null;
+		}
+
+		// Reads a result table; one that cannot be read is reported, and false returned.
+		private bool ReadResultTable(string fileName)
+		{
+			try
+			{
+				sourceData(fileName);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Cannot read " + fileName);
+				return false;
+			}
 		}
 
 		// The axes, a marker a loaded row and the legend.
@@ -160,8 +178,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				case 3: thirdMapFlag = true; sourceFile3of4 = fileName; break;
 				case 4: fourthMapFlag = true; sourceFile4of4 = fileName; break;
 			}
-			if (fileName != null)
-				sourceData(fileName);
+			// a table that cannot be read is left out, as a cancelled one
+			if (fileName != null && !ReadResultTable(fileName))
+			{
+				DrawComparingMap(n, null);
+				return;
+			}
 
 			ShowCoordinate();
 			if (sourceFile1of4 != null)
@@ -311,6 +333,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				if (IsOnScreen(from) && IsOnScreen(to))
 					coordinateSystem.DrawLine(pen, from, to);
 			}
+			pen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		// Far-off points are left out as well, since GDI+ draws only within a limited range.

@@ -345,28 +345,33 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		private void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			string[] strSplit = new String[6];
-			int count = 0;
 			char[] num = new char[16];
 			DataResource = openFileDialog1.FileName;
 			strSplit = DataResource.Split('\\');
-			for( int i=0; i<strSplit.Length; i++ )
-			{
-				if( strSplit[i] != "" )
-					count++;
-			}
-			// Only the file name is used, not the folder part of the path.
-			num = strSplit[count-1].ToCharArray();
+			// Only the file name, the last part of the path, is used, not the folder part.
+			num = strSplit[strSplit.Length-1].ToCharArray();
 			num[11] = (char)(num[11]+1);
-			openFileDialog1.FileName = strSplit[count-1].Remove(11,5) + num[11].ToString();
+			openFileDialog1.FileName = strSplit[strSplit.Length-1].Remove(11,5) + num[11].ToString();
 		}
 
 		private void cmdGetData_Click(object sender, System.EventArgs e)
 		{
 			openFileDialog1.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
-			openFileDialog1.ShowDialog();
+			// Cancel keeps the record shown, and Save as it was.
+			if (openFileDialog1.ShowDialog() != DialogResult.OK)
+				return;
 
 			TargetData targetData;
-			targetData = new TargetData(DataResource);
+			try
+			{
+				targetData = new TargetData(DataResource);
+			}
+			catch (Exception ex)
+			{
+				// A log that cannot be read is reported, and the record shown stays.
+				MessageBox.Show(ex.Message, "Cannot read the log");
+				return;
+			}
 
 			d = targetData.D;
 			t = targetData.T;
@@ -411,7 +416,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			if( DataResult == "" )
 			{
 				openFileDialog2.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
-				openFileDialog2.ShowDialog();
+				if (openFileDialog2.ShowDialog() != DialogResult.OK)
+					return;
 			}
 
 			try
@@ -489,12 +495,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			}
 			catch(FileNotFoundException ex) 
 			{
-				Console.WriteLine(ex.Message);
+				MessageBox.Show(ex.Message, "Cannot save the record");
 				return;
 			}
 			catch 
 			{
-				Console.WriteLine("Cannot open file.");
+				MessageBox.Show("Cannot open file.", "Cannot save the record");
 				return;
 			}
 			// After a successful save, the next record is loaded straight away. The dialog opens

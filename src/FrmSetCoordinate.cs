@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
@@ -1076,11 +1077,10 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 	
 		private void SetXCoordinate()
 		{
-			// double.Parse uses the current culture and throws FormatException on empty or
-			// non-numeric text. This runs before Hide in cmdReturn, so a bad entry keeps the
-			// dialog open, and Xmin may already be overwritten when the Xmax parse fails.
-			Xmin = double.Parse(txtXmin.Text);
-			Xmax = double.Parse(txtXmax.Text);
+			// The boxes hold dot-decimal numbers, as the defaults are written, whatever the
+			// culture; cmdReturn has checked that each box read here holds one.
+			Xmin = double.Parse(txtXmin.Text, CultureInfo.InvariantCulture);
+			Xmax = double.Parse(txtXmax.Text, CultureInfo.InvariantCulture);
 			
 			// Sets X-Coordinate
 
@@ -1155,9 +1155,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			else
 			{
 				XaxisScale = "Linear";
-				// The division count is typed only for linear scales and is parsed the same way,
-				// so it can throw on bad text.
-				XaxisDivisionNo = double.Parse(txtXaxisDivisionNo.Text);
+				// The division count is typed only for linear scales and is parsed the same way.
+				XaxisDivisionNo = double.Parse(txtXaxisDivisionNo.Text, CultureInfo.InvariantCulture);
 			}	
 			// Only the start-point label is read. Every handler sets the start and end labels to
 			// the same text, and they must stay equal.
@@ -1170,8 +1169,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		/// </summary>
 		private void SetYCoordinate()
 		{
-			Ymin = double.Parse(txtYmin.Text);
-			Ymax = double.Parse(txtYmax.Text);
+			Ymin = double.Parse(txtYmin.Text, CultureInfo.InvariantCulture);
+			Ymax = double.Parse(txtYmax.Text, CultureInfo.InvariantCulture);
 			
 			// Sets Y-Coordinate
 
@@ -1240,7 +1239,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			else
 			{
 				YaxisScale = "Linear";
-				YaxisDivisionNo = double.Parse(txtYaxisDivisionNo.Text);
+				YaxisDivisionNo = double.Parse(txtYaxisDivisionNo.Text, CultureInfo.InvariantCulture);
 			}	
 			// Only the start-point label is read, as on X.
 			YaxisUnit = labYminUnit.Text;
@@ -1248,9 +1247,10 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 		/// <summary>
 		/// Each option handler writes the unit labels, a suggested start and end, and the scale.
-		/// CheckedChanged fires when a button loses its check as well as when it gains it. The
-		/// handlers never test Checked, so the handler of the deselected button also runs and
-		/// writes its own values.
+		/// CheckedChanged fires when a button loses its check as well as when it gains it, so the
+		/// handler of the deselected button also runs and writes its own values, which the newly
+		/// checked button's handler then overwrites. Only a checked button brings its partner
+		/// option in the other group box.
 		/// </summary>
 		private void radioButtonGasSuperficialVelocityX_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -1282,7 +1282,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			// Checking a Y button from an X handler runs that Y handler, which overwrites the Y
 			// unit, range and scale, so each X choice brings its partner Y choice. If the partner
 			// is already checked, no event fires and the Y fields keep whatever the user typed.
-			radioButtonMassFlowFluxY.Checked = true;
+			if (radioButtonQualityX.Checked)
+				radioButtonMassFlowFluxY.Checked = true;
 		}
 
 		private void radioButtonMassFlowFluxX_CheckedChanged(object sender, System.EventArgs e)
@@ -1293,7 +1294,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmax.Text = "100000";
 			radioButtonLogarithmicX.Checked = true;
 			// This is the reverse pairing of QualityX: mass flux on X brings quality on Y.
-			radioButtonQualityY.Checked = true;
+			if (radioButtonMassFlowFluxX.Checked)
+				radioButtonQualityY.Checked = true;
 		}
 
 		private void radioButtonGasSuperficialVelocityY_CheckedChanged(object sender, System.EventArgs e)
@@ -1341,7 +1343,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.1";
 			txtXmax.Text = "1000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonMassFlowFluxY.Checked = true;
+			if (radioButtonLockhartMartinelliX.Checked && !radioButtonBarneaY.Checked)
+				radioButtonMassFlowFluxY.Checked = true;
 
 		}
 
@@ -1361,7 +1364,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.1";
 			txtXmax.Text = "1000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonMassFlowFluxY.Checked = true;
+			if (radioButtonMartinelliX.Checked)
+				radioButtonMassFlowFluxY.Checked = true;
 		}
 
 		private void radioButtonMartinelliY_CheckedChanged(object sender, System.EventArgs e)
@@ -1382,7 +1386,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			radioButtonLogarithmicX.Checked = true;
 			// This pairs with the same reference-fluid Y coordinate, whose handler supplies the Y
 			// range 0.01 to 10.
-			radioButtonGovierAirWaterY.Checked = true;
+			if (radioButtonGovierAirWaterX.Checked)
+				radioButtonGovierAirWaterY.Checked = true;
 		}
 
 		private void radioButtonGovierAirWaterY_CheckedChanged(object sender, System.EventArgs e)
@@ -1401,7 +1406,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.01";
 			txtXmax.Text = "100";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonGovierR134aY.Checked = true;
+			if (radioButtonGovierR134aX.Checked)
+				radioButtonGovierR134aY.Checked = true;
 		}
 
 		private void radioButtonGovierR134aY_CheckedChanged(object sender, System.EventArgs e)
@@ -1420,7 +1426,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.01";
 			txtXmax.Text = "100";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonBakerAirWaterY.Checked = true;
+			if (radioButtonBakerAirWaterX.Checked)
+				radioButtonBakerAirWaterY.Checked = true;
 		}
 
 		private void radioButtonBakerAirWaterY_CheckedChanged(object sender, System.EventArgs e)
@@ -1439,7 +1446,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.1";
 			txtXmax.Text = "1000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonBakerR134aY.Checked = true;
+			if (radioButtonBakerR134aX.Checked)
+				radioButtonBakerR134aY.Checked = true;
 		}
 
 		private void radioButtonBakerR134aY_CheckedChanged(object sender, System.EventArgs e)
@@ -1460,7 +1468,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			radioButtonLogarithmicX.Checked = true;
 			// HomogeneousVelocity and FroudeNumber both pair with VolumeFlowRatio, which switches
 			// Y to a linear scale.
-			radioButtonVolumeFlowRatio.Checked = true;
+			if (radioButtonHomogeneousVelocity.Checked)
+				radioButtonVolumeFlowRatio.Checked = true;
 		}
 
 		private void radioButtonVolumeFlowRatio_CheckedChanged(object sender, System.EventArgs e)
@@ -1481,7 +1490,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.1";
 			txtXmax.Text = "10000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonLiquidMassFlowFlux.Checked = true;
+			if (radioButtonGasMassFlowFlux.Checked)
+				radioButtonLiquidMassFlowFlux.Checked = true;
 		}
 
 		private void radioButtonLiquidMassFlowFlux_CheckedChanged(object sender, System.EventArgs e)
@@ -1500,7 +1510,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.01";
 			txtXmax.Text = "100000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonVolumeFlowRatio.Checked = true;
+			if (radioButtonFroudeNumber.Checked)
+				radioButtonVolumeFlowRatio.Checked = true;
 		}
 
 		private void radioButtonHewittX_CheckedChanged(object sender, System.EventArgs e)
@@ -1511,7 +1522,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.001";
 			txtXmax.Text = "10000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonHewittY.Checked = true;
+			if (radioButtonHewittX.Checked)
+				radioButtonHewittY.Checked = true;
 		}
 
 		private void radioButtonHewittY_CheckedChanged(object sender, System.EventArgs e)
@@ -1530,7 +1542,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.001";
 			txtXmax.Text = "1000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonLiquidSuperficialVelocityY.Checked = true;
+			if (radioButtonSuperficialVelocityRatio.Checked)
+				radioButtonLiquidSuperficialVelocityY.Checked = true;
 		}
 
 		private void radioButtonGasMassFlowRate_CheckedChanged(object sender, System.EventArgs e)
@@ -1541,7 +1554,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.0000001";
 			txtXmax.Text = "0.1";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonLiquidMassFlowRate.Checked = true;
+			if (radioButtonGasMassFlowRate.Checked)
+				radioButtonLiquidMassFlowRate.Checked = true;
 		}
 
 		private void radioButtonLiquidMassFlowRate_CheckedChanged(object sender, System.EventArgs e)
@@ -1562,7 +1576,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "1";
 			txtXmax.Text = "1000000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonSchichtAirWaterY.Checked = true;
+			if (radioButtonSchichtAirWaterX.Checked)
+				radioButtonSchichtAirWaterY.Checked = true;
 		}
 
 		private void radioButtonSchichtAirWaterY_CheckedChanged(object sender, System.EventArgs e)
@@ -1581,7 +1596,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.1";
 			txtXmax.Text = "100000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonSchichtR134aY.Checked = true;
+			if (radioButtonSchichtR134aX.Checked)
+				radioButtonSchichtR134aY.Checked = true;
 		}
 
 		private void radioButtonSchichtR134aY_CheckedChanged(object sender, System.EventArgs e)
@@ -1600,7 +1616,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "10";
 			txtXmax.Text = "1000000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonLiquidReNumber.Checked = true;
+			if (radioButtonGasReNumber.Checked)
+				radioButtonLiquidReNumber.Checked = true;
 		}
 
 		private void radioButtonLiquidReNumber_CheckedChanged(object sender, System.EventArgs e)
@@ -1619,7 +1636,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.0001";
 			txtXmax.Text = "100000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonLiquidWeNumber.Checked = true;
+			if (radioButtonGasWeNumber.Checked)
+				radioButtonLiquidWeNumber.Checked = true;
 		}
 
 		private void radioButtonLiquidWeNumber_CheckedChanged(object sender, System.EventArgs e)
@@ -1638,7 +1656,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtYmin.Text = "0.1";
 			txtYmax.Text = "10000";
 			radioButtonLogarithmicY.Checked = true;	
-			radioButtonLockhartMartinelliX.Checked = true;
+			// Lockhart-Martinelli on X leaves a checked Barnea Y in place.
+			if (radioButtonBarneaY.Checked)
+				radioButtonLockhartMartinelliX.Checked = true;
 		}
 
 		private void radioButtonModifiedGasSuperficialVelocity1_CheckedChanged(object sender, System.EventArgs e)
@@ -1648,7 +1668,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.001";
 			txtXmax.Text = "100";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonModifiedLiquidSuperficialVelocity1.Checked = true;
+			if (radioButtonModifiedGasSuperficialVelocity1.Checked)
+				radioButtonModifiedLiquidSuperficialVelocity1.Checked = true;
 		}
 
 		private void radioButtonModifiedLiquidSuperficialVelocity1_CheckedChanged(object sender, System.EventArgs e)
@@ -1667,7 +1688,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.01";
 			txtXmax.Text = "100";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonModifiedLiquidSuperficialVelocity2.Checked = true;
+			if (radioButtonModifiedGasSuperficialVelocity2.Checked)
+				radioButtonModifiedLiquidSuperficialVelocity2.Checked = true;
 		}
 
 		private void radioButtonModifiedLiquidSuperficialVelocity2_CheckedChanged(object sender, System.EventArgs e)
@@ -1686,7 +1708,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.001";
 			txtXmax.Text = "100";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonModifiedLiquidSuperficialVelocity3.Checked = true;
+			if (radioButtonModifiedGasSuperficialVelocity3.Checked)
+				radioButtonModifiedLiquidSuperficialVelocity3.Checked = true;
 		}
 
 		private void radioButtonModifiedLiquidSuperficialVelocity3_CheckedChanged(object sender, System.EventArgs e)
@@ -1705,7 +1728,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmin.Text = "0.01";
 			txtXmax.Text = "1000";
 			radioButtonLogarithmicX.Checked = true;
-			radioButtonModifiedLiquidSuperficialVelocity4.Checked = true;
+			if (radioButtonModifiedGasSuperficialVelocity4.Checked)
+				radioButtonModifiedLiquidSuperficialVelocity4.Checked = true;
 		}
 
 		private void radioButtonModifiedLiquidSuperficialVelocity4_CheckedChanged(object sender, System.EventArgs e)
@@ -1719,13 +1743,29 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 		private void cmdReturn_Click(object sender, System.EventArgs e)
 		{
-			// X is read and stored before Y is parsed. A bad Y entry therefore leaves the X fields
-			// already updated while the Y fields keep their old values.
+			// Each box that is read must hold a number, or it turns red and the form stays open
+			// with no field changed.
+			bool isNumber = IsNumber(txtXmin) & IsNumber(txtXmax) & IsNumber(txtYmin) & IsNumber(txtYmax);
+			if (!radioButtonLogarithmicX.Checked)
+				isNumber &= IsNumber(txtXaxisDivisionNo);
+			if (!radioButtonLogarithmicY.Checked)
+				isNumber &= IsNumber(txtYaxisDivisionNo);
+			if (!isNumber)
+				return;
 			SetXCoordinate();
 			SetYCoordinate();
 			// The form is hidden rather than closed, so the caller can still read the fields and
 			// show the same instance again.
 			this.Hide();
+		}
+
+		// Whether a box holds a dot-decimal number; a box that does not turns red.
+		private bool IsNumber(TextBox box)
+		{
+			double number;
+			bool isNumber = double.TryParse(box.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number);
+			box.BackColor = isNumber ? SystemColors.Window : Color.Red;
+			return isNumber;
 		}
 
 		private void cmdExit_Click(object sender, System.EventArgs e)
@@ -1737,8 +1777,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 		private void cmdDefault_Click(object sender, System.EventArgs e)
 		{
-			// X is selected before Y because the deselected X handler may check some Y button.
-			// Setting Y next overrides that cascade.
+			// X is selected before Y, so Y ends on its default whatever partner the X choice
+			// brings.
 			radioButtonGasSuperficialVelocityX.Checked = true;
 			radioButtonLiquidSuperficialVelocityY.Checked = true;
 			// The scales are set after both selections because a cascade can leave Linear checked.
@@ -1763,7 +1803,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmax.Text = "10000";
 			radioButtonLogarithmicX.Checked = true;
 			// X.Wegs pairs with G.Wels on Y, which spans eight decades from 1 to 100000000.
-			radioButtonGWels.Checked = true;
+			if (radioButtonXWegs.Checked)
+				radioButtonGWels.Checked = true;
 		}
 
 		private void radioButtonGWels_CheckedChanged(object sender, System.EventArgs e)
@@ -1784,7 +1825,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmax.Text = "100000000";
 			radioButtonLogarithmicX.Checked = true;
 			// Frgs.Regs pairs with Wels on Y.
-			radioButtonWels.Checked = true;
+			if (radioButtonFrgsRegs.Checked)
+				radioButtonWels.Checked = true;
 		}
 
 		private void radioButtonXX_CheckedChanged(object sender, System.EventArgs e)
@@ -1795,7 +1837,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			txtXmax.Text = "10000";
 			radioButtonLogarithmicX.Checked = true;
 			// XX pairs with YY on Y.
-			radioButtonYY.Checked = true;
+			if (radioButtonXX.Checked)
+				radioButtonYY.Checked = true;
 		}
 
 		private void radioButtonYY_CheckedChanged(object sender, System.EventArgs e)

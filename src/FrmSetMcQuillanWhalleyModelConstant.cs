@@ -128,15 +128,22 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		} // cmdExit_Click
 
 		/// <summary>
-		/// Writes the static constant before closing. Double.Parse throws on empty or non-numeric
-		/// text, so Close is then not reached and the stored value stays as it was.
+		/// Writes the static constant before closing. Empty or non-numeric text keeps the form
+		/// open, and the stored value stays as it was.
 		/// </summary>
 		private void cmdReturn_Click(Object sender, System.EventArgs e)
 		{
             //
             // Retrieve the plug-churn transition quality value from the textbox
             //
-            PatternBoundary.plugChurnTransitionConstant = Double.Parse(txtConstant.Text);
+            // Empty or non-numeric text turns the box red and keeps the form open.
+            double constant;
+            if (!Double.TryParse(txtConstant.Text, out constant))
+            {
+                txtConstant.BackColor = Color.Red;
+                return;
+            }
+            PatternBoundary.plugChurnTransitionConstant = constant;
 			//
 			// Return from this modal form
 			//

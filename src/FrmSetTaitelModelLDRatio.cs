@@ -129,14 +129,21 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 		/// <summary>
 		/// Overwrites the shared static LDratioDefault. Parsing follows the current culture's
-		/// number format, and empty or non-numeric text throws before Close runs.
+		/// number format, and empty or non-numeric text keeps the form open.
 		/// </summary>
 		private void cmdReturn_Click(Object sender, System.EventArgs e)
 		{
             //
             // Retrieve the length-diameter ratio from the textbox
             //
-            PatternBoundary.LDratioDefault = Double.Parse(txtLDRatio.Text);
+            // Empty or non-numeric text turns the box red and keeps the form open.
+            double ratio;
+            if (!Double.TryParse(txtLDRatio.Text, out ratio))
+            {
+                txtLDRatio.BackColor = Color.Red;
+                return;
+            }
+            PatternBoundary.LDratioDefault = ratio;
 			//
 			// Return from this modal form
 			//

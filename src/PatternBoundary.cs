@@ -1340,7 +1340,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				EndPoint = crossRegionE3;
 			}
 			else
-				crossRegionE3=1000;
+				crossRegionE3=EndPoint;
 			int crossRegionE=0, crossRegionE1=0;
 			if (FrmFlowPatternGraph.isBoundaryE3Valid)
 			{
@@ -1353,9 +1353,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				EndPoint = crossRegionE;
 			}
 			else
-				crossRegionE=1000;
-			// A flag that is not set leaves its crossing at 1000, so the Min picks the crossing
-			// from whichever flag is set.
+				crossRegionE=EndPoint;
+			// A flag that is not set leaves its crossing at the line's own end, so the Min picks
+			// the crossing from whichever flag is set, or the end when neither is.
 			EndPoint = Math.Min(crossRegionE3, crossRegionE);
 		}
 		public void  GetChurnAnnularBoundaryE1(out int StartPoint, out int EndPoint)

@@ -77,15 +77,16 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         private string flowPattern;
 
         /// <summary>
-        /// On a read failure the constructor only writes a message and returns, leaving every field
-        /// at its default; the first later access then fails on a null line or on a division by
-        /// zero samples.
+        /// On a read failure the constructor writes a message and throws the error on to its
+        /// caller, so no half-read log is used.
         /// </summary>
         protected SourceData(string fileName)
         {
             try
             {
-                fileIn = new FileStream(fileName, FileMode.Open);
+                // Read only, so a read-only log, or one that the logging program still holds open,
+                // can be read.
+                fileIn = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 fileStringIn = new StreamReader(fileIn);
 
                 int i = 0;
@@ -99,18 +100,22 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
                     i++;
                 }
                 while (originalData[i - 1] != null);
-
-                fileStringIn.Close();
             }
             catch (FileNotFoundException ex)
             {
                 System.Console.WriteLine(ex.Message);
-                return;
+                throw;
             }
             catch
             {
                 System.Console.WriteLine("Cannot open file.");
-                return;
+                throw;
+            }
+            finally
+            {
+                // The log is closed also when reading it failed.
+                if (fileStringIn != null)
+                    fileStringIn.Close();
             }
 
             // Every value line carries a fixed 28-character label before the value, which Remove
@@ -269,6 +274,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
                         standardDeviation = standardDeviation
                                           + Math.Pow((checkedData[i] - arithmeticMean), 2);
 
+                int sampleNum = validDataNum;
                 // Sample standard deviation with n - 1. If all values are equal it is 0, and the
                 // ratio below becomes NaN, which compares false and rejects nothing.
                 standardDeviation = Math.Sqrt(standardDeviation / (validDataNum - 1));
@@ -278,10 +284,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
                     {
                         groupT[i] = Math.Abs((checkedData[i] - arithmeticMean) / standardDeviation);
 
-                        // The threshold is looked up with the count as it currently stands, which
-                        // drops as samples are rejected, so later samples in the same pass face a
-                        // lower limit.
-                        if (groupT[i] >= criticalValue[validDataNum])
+                        // The threshold is that of the count the mean and deviation were taken
+                        // over, for every sample of the pass.
+                        if (groupT[i] >= criticalValue[sampleNum])
                         {
                             validDataFlag[i] = false;
                             validDataNum--;

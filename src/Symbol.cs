@@ -67,6 +67,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Brush blueBrush = Brushes.Blue;
 
 			coordinateSystem.FillEllipse(blueBrush, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
+			coordinateSystem.Dispose();
 		}
 
 		protected void confinedBubbleSymbol(double x, double y)
@@ -91,6 +92,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			coordinateSystem.DrawLine(violetPen, triangle[0], triangle[1]);	
 			coordinateSystem.DrawLine(violetPen, triangle[1], triangle[2]);	
 			coordinateSystem.DrawLine(violetPen, triangle[2], triangle[0]);	
+			violetPen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		/// <summary>
@@ -103,6 +106,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Pen redPen = new Pen(Color.Red, 1);
 
 			cDC.DrawEllipse(redPen, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
+			redPen.Dispose();
+			cDC.Dispose();
 		}
 
 		protected void bubbleSymbol(double x, double y)
@@ -111,6 +116,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Pen redPen = new Pen(Color.Red, 1);
 
 			coordinateSystem.DrawEllipse(redPen, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
+			redPen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		protected void intermittentSymbol(double x, double y)
@@ -131,6 +138,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			coordinateSystem.DrawLine(brownPen, triangle[0], triangle[1]);	
 			coordinateSystem.DrawLine(brownPen, triangle[1], triangle[2]);	
 			coordinateSystem.DrawLine(brownPen, triangle[2], triangle[0]);	
+			brownPen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		protected void slugSymbol(double x, double y)
@@ -138,6 +147,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Graphics coordinateSystem = CreateGraphics();		
 			Brush brownBrush = Brushes.Brown;
 			coordinateSystem.FillRectangle(brownBrush, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
+			coordinateSystem.Dispose();
 		}
 
 		protected void churnSymbol(double x, double y)
@@ -156,6 +166,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			coordinateSystem.DrawLine(cyanPen, triangle[0], triangle[1]);	
 			coordinateSystem.DrawLine(cyanPen, triangle[1], triangle[2]);	
 			coordinateSystem.DrawLine(cyanPen, triangle[2], triangle[0]);	
+			cyanPen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		protected void annularSymbol(double x, double y)
@@ -164,6 +176,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Pen greenPen = new Pen(Color.Green, 1);
 
 			coordinateSystem.DrawRectangle(greenPen, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
+			greenPen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		protected void mistSymbol(double x, double y)
@@ -182,6 +196,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			// With only three points, the closed curve fills a rounded triangle rather than a
 			// sharp one.
 			coordinateSystem.FillClosedCurve(violetBrush, triangle);		
+			coordinateSystem.Dispose();
 		}
 
 		protected void transitionZoneSymbol(double x, double y)
@@ -206,6 +221,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 			coordinateSystem.DrawLine(blackPen, rectangleVertex[0], rectangleVertex[2]);	
 			coordinateSystem.DrawLine(blackPen, rectangleVertex[1], rectangleVertex[3]);	
+			blackPen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		protected void transitionZoneSymbolA(double x, double y)
@@ -228,6 +245,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 			coordinateSystem.DrawLine(blackPen, rectangleVertex[0], rectangleVertex[2]);	
 			coordinateSystem.DrawLine(blackPen, rectangleVertex[1], rectangleVertex[3]);	
+			blackPen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		protected void transitionZoneSymbolB(double x, double y)
@@ -235,6 +254,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Graphics coordinateSystem = CreateGraphics();		
 			Pen redPen = new Pen(Color.Red, 1);
 			coordinateSystem.DrawEllipse(redPen, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
+			redPen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		protected void transitionZoneSymbolC(double x, double y)
@@ -243,6 +264,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			Brush greenBrush = Brushes.Green;
 
 			coordinateSystem.FillRectangle(greenBrush, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
+			coordinateSystem.Dispose();
 		}
 
 		protected void transitionZoneSymbolD(double x, double y)
@@ -267,6 +289,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 			coordinateSystem.DrawLine(bluePen, rhombusVertex[0], rhombusVertex[2]);	
 			coordinateSystem.DrawLine(bluePen, rhombusVertex[1], rhombusVertex[3]);	
+			bluePen.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		/// <summary>
@@ -435,11 +459,11 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				{
 					transitionZoneSymbolA(Xspot[0], Yspot[0]);
 					// Diameter is in metres and is shown in mm to two decimals. When 100000·d is a
-					// multiple of 10, a "0" is appended to show a trailing zero: 0.0015 m gives
-					// 150, printed as "1.50 mm". Pressure is in Pa, divided by 100000 to get bar
-					// and rounded, so 700000 Pa shows as "7 bar".
+					// multiple of 10, the trailing zeros are written out: 0.0015 m gives 150,
+					// printed as "1.50 mm", and 0.002 m "2.00 mm". Pressure is in Pa, divided by
+					// 100000 to get bar and rounded, so 700000 Pa shows as "7 bar".
 					if (Math.Round(firstGroupDiameter*100000)%10 == 0)
-						coordinateSystem.DrawString(Math.Round(firstGroupDiameter*1000, 2) + "0 mm / " + Math.Round(firstGroupPressure/100000)	+ " bar", smallFont, Brushes.Black, mapLocation(Xspot[0], Yspot[0]).X + 15, 
+						coordinateSystem.DrawString(Math.Round(firstGroupDiameter*1000, 2).ToString("0.00") + " mm / " + Math.Round(firstGroupPressure/100000)	+ " bar", smallFont, Brushes.Black, mapLocation(Xspot[0], Yspot[0]).X + 15, 
 							mapLocation(Xspot[0], Yspot[0]).Y - 8);
 					else
 						coordinateSystem.DrawString(Math.Round(firstGroupDiameter*1000, 2) + " mm / " + Math.Round(firstGroupPressure/100000)	+ " bar", smallFont, Brushes.Black, mapLocation(Xspot[0], Yspot[0]).X + 15, 
@@ -451,7 +475,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					// Same label rule as group one.
 					transitionZoneSymbolB(Xspot[1], Yspot[1]);
 					if (Math.Round(secondGroupDiameter*100000)%10 == 0)
-						coordinateSystem.DrawString(Math.Round(secondGroupDiameter*1000, 2) + "0 mm / " +	Math.Round(secondGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[1], Yspot[1]).X + 15, 
+						coordinateSystem.DrawString(Math.Round(secondGroupDiameter*1000, 2).ToString("0.00") + " mm / " +	Math.Round(secondGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[1], Yspot[1]).X + 15, 
 							mapLocation(Xspot[1], Yspot[1]).Y - 8);
 					else
 						coordinateSystem.DrawString(Math.Round(secondGroupDiameter*1000, 2) + " mm / " +	Math.Round(secondGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[1], Yspot[1]).X + 15, 
@@ -463,7 +487,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					// Same label rule as group one.
 					transitionZoneSymbolC(Xspot[2], Yspot[2]);
 					if (Math.Round(thirdGroupDiameter*100000)%10 == 0)
-						coordinateSystem.DrawString(Math.Round(thirdGroupDiameter*1000, 2) + "0 mm / " + Math.Round(thirdGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[2], Yspot[2]).X + 15, 
+						coordinateSystem.DrawString(Math.Round(thirdGroupDiameter*1000, 2).ToString("0.00") + " mm / " + Math.Round(thirdGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[2], Yspot[2]).X + 15, 
 							mapLocation(Xspot[2], Yspot[2]).Y - 8);
 					else
 						coordinateSystem.DrawString(Math.Round(thirdGroupDiameter*1000, 2) + " mm / " + Math.Round(thirdGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[2], Yspot[2]).X + 15, 
@@ -475,7 +499,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					// Same label rule as group one.
 					transitionZoneSymbolD(Xspot[3], Yspot[3]);
 					if (Math.Round(fourthGroupDiameter*100000)%10 == 0)
-						coordinateSystem.DrawString(Math.Round(fourthGroupDiameter*1000, 2) + "0 mm / " + Math.Round(fourthGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[3], Yspot[3]).X + 15, 
+						coordinateSystem.DrawString(Math.Round(fourthGroupDiameter*1000, 2).ToString("0.00") + " mm / " + Math.Round(fourthGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[3], Yspot[3]).X + 15, 
 							mapLocation(Xspot[3], Yspot[3]).Y - 8);
 					else
 						coordinateSystem.DrawString(Math.Round(fourthGroupDiameter*1000, 2) + " mm / " + Math.Round(fourthGroupPressure/100000) + " bar", smallFont, Brushes.Black, mapLocation(Xspot[3], Yspot[3]).X + 15, 

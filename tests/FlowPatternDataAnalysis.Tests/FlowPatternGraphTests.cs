@@ -1,7 +1,10 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
@@ -77,6 +80,127 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 		}
 
 		[Fact]
+		public void ComparingTakesEachGroupsFluidAndRecomputesOnlyItsRows()
+		{
+			string r134a = TestFiles.ResultTable("0.00201", "21.6", "6", "1 0.1 Slug", "0.05 1 Bubbly");
+			string airWater = TestFiles.ResultTable("0.0254", "25", "1", "0.5 0.1 Slug Air-Water", "10 0.05 Annular Air-Water");
+			FrmFlowPatternGraph graph = GraphWithDefaultAxes();
+
+			TestFiles.Call(graph, "DrawComparingMap", 1, r134a);
+			TestFiles.Call(graph, "DrawComparingMap", 2, airWater);
+
+			Assert.Equal("Air-Water", TestFiles.Get(graph, "fluid"));
+			Assert.Equal("Air-Water", TestFiles.Get(TestFiles.Get(graph, "flowPatternBoundary"), "Fluid"));
+			// the R134a rows keep the quality of their table, the air-water rows get x from Ugs and Uls
+			double[] quality = (double[])TestFiles.Get(graph, "quality");
+			AirWater1bar25CProperty air = new AirWater1bar25CProperty();
+			double x = 0.5 * air.VapourDensity / (0.5 * air.VapourDensity + 0.1 * air.LiquidDensity);
+			Assert.Equal(new[] { 0.2, 0.2 }, quality.Take(2));
+			Assert.Equal(x, quality[2], 10);
+			graph.Dispose();
+		}
+
+		[Fact]
+		public void SteamWaterTableTakesSteamWaterProperties()
+		{
+			FrmFlowPatternGraph graph = GraphWithDefaultAxes();
+
+			TestFiles.Call(graph, "DrawSingleMap", TestFiles.ResultTable("0.0254", "241.7", "34.5", "1 0.1 Slug Steam-Water"));
+			Assert.Equal(811, (double)TestFiles.Get(graph, "liquidDensity"));
+			TestFiles.Call(graph, "DrawSingleMap", TestFiles.ResultTable("0.0254", "284.8", "69", "1 0.1 Slug Steam-Water"));
+			Assert.Equal(740, (double)TestFiles.Get(graph, "liquidDensity"));
+			graph.Dispose();
+		}
+
+		[Fact]
+		public void AResultTableWithAShortLineIsNotRead()
+		{
+			FrmFlowPatternGraph graph = GraphWithDefaultAxes();
+			TestFiles.Call(graph, "DrawSingleMap", TestFiles.ResultTable("0.00201", "21.6", "6", "1 0.1 Slug", "0.05 1 Bubbly"));
+			string table = TestFiles.ResultTable("0.00201", "21.6", "6", "1 0.1 Slug", "0.05 1 Bubbly");
+			File.WriteAllLines(table, File.ReadAllLines(table).Take(3).Concat(new[] { "0.00201\t21.6\t6" }));
+
+			// the short row must not be filled up from the table read before
+			Exception error = Assert.Throws<TargetInvocationException>(() => TestFiles.Call(graph, "sourceData", table));
+			Assert.IsType<IndexOutOfRangeException>(error.InnerException);
+			graph.Dispose();
+		}
+
+		[Fact]
+		public void SetCoordinateReadsItsDotDecimalBoxesAndKeepsAWrongOneOpen()
+		{
+			FrmSetCoordinate form = new FrmSetCoordinate();
+			form.Show();
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			try
+			{
+				// a comma-decimal culture reads the defaults as the form writes them
+				CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+				TestFiles.Click(form, "cmdReturn_Click");
+				Assert.Equal(0.01, form.Xmin);
+				Assert.Equal(4, form.XaxisDivisionNo, 6);
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
+
+			form.Show();
+			TestFiles.SetText(form, "txtXmin", "0.1");
+			TestFiles.SetText(form, "txtYmax", "");
+			TestFiles.Click(form, "cmdReturn_Click");
+
+			Assert.True(form.Visible);
+			Assert.Equal(0.01, form.Xmin);
+			Assert.Equal(Color.Red, ((TextBox)TestFiles.Get(form, "txtYmax")).BackColor);
+			form.Dispose();
+		}
+
+		[Fact]
+		public void SetCoordinateKeepsTheChosenYWhenXChangesAndTakesBarnea()
+		{
+			FrmSetCoordinate form = new FrmSetCoordinate();
+			form.Show();
+			Func<string, RadioButton> button = name => (RadioButton)TestFiles.Get(form, name);
+
+			// quality on X brings mass flux on Y; a Y chosen after it stays when X changes again
+			button("radioButtonQualityX").Checked = true;
+			Assert.True(button("radioButtonMassFlowFluxY").Checked);
+			button("radioButtonLiquidSuperficialVelocityY").Checked = true;
+			button("radioButtonGasSuperficialVelocityX").Checked = true;
+			Assert.True(button("radioButtonLiquidSuperficialVelocityY").Checked);
+
+			// Barnea on Y brings Lockhart-Martinelli on X, and stays
+			button("radioButtonBarneaY").Checked = true;
+			Assert.True(button("radioButtonLockhartMartinelliX").Checked);
+			Assert.True(button("radioButtonBarneaY").Checked);
+			form.Dispose();
+		}
+
+		[Fact]
+		public void CheckModelsDialogsStayOpenOnAnEntryThatIsNoNumber()
+		{
+			FrmConditionInput condition = new FrmConditionInput();
+			Form[] forms = { condition, new FrmConstantQualityLineInputData(), new FrmSetTaitelModelLDRatio(), new FrmSetMcQuillanWhalleyModelConstant() };
+			string[] boxes = { "txtDiameter", "txtQuality", "txtLDRatio", "txtConstant" };
+			for (int i = 0; i < forms.Length; i++)
+			{
+				forms[i].Show();
+				TestFiles.SetText(forms[i], boxes[i], "");
+				TestFiles.Click(forms[i], "cmdReturn_Click");
+				Assert.False(forms[i].IsDisposed, boxes[i]);
+				Assert.Equal(Color.Red, ((TextBox)TestFiles.Get(forms[i], boxes[i])).BackColor);
+			}
+
+			TestFiles.SetText(condition, "txtDiameter", "25.4");
+			TestFiles.Click(condition, "cmdReturn_Click");
+			Assert.True(condition.IsDisposed);
+			Assert.Equal(0.0254, condition.SetDiameter, 10);
+			foreach (Form form in forms)
+				form.Dispose();
+		}
+
+		[Fact]
 		public void CheckModelsEndsModelAsBubblyLineWhereItsChurnLineStarts()
 		{
 			FrmFlowPatternGraph graph = GraphWithDefaultAxes();
@@ -130,6 +254,19 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 			PatternBoundary.plugChurnTransitionConstant = 1;
 
 			Assert.True(airWater.PlugChurnBoundaryD[0].X > atOne);
+		}
+
+		[Fact]
+		public void ModelEsThirdSlugChurnLineEndsAtItsLastPointWithNoCrossingToStopAt()
+		{
+			SetBoundaryFlags(false);
+			PatternBoundary airWater = new PatternBoundary(0.0254, "AirWater1bar25C");
+			int start, end;
+
+			airWater.GetSlugChurnBoundaryE3(out start, out end);
+
+			Assert.True(end > start && end < 1000);
+			Assert.True(airWater.SlugChurnBoundaryE3[end].X > 0);
 		}
 
 		[Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
@@ -27,6 +29,15 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 			double x = (liquidAt16 + 152 / m - liquidAtTs) / (vapourAtTs - liquidAtTs);
 			Assert.Equal(x, data.getOutletQuality(), 6);
 			Assert.Equal(0.259, data.getOutletQuality(), 3);
+		}
+
+		[Fact]
+		public void ALogLongerThanALogHoldsIsNoHalfReadRecord()
+		{
+			string log = TestFiles.ExperimentLog();
+			File.AppendAllLines(log, Enumerable.Repeat("free text", 100));
+
+			Assert.Throws<IndexOutOfRangeException>(() => new TargetData(log));
 		}
 	}
 }

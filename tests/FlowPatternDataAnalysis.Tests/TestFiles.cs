@@ -99,7 +99,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 
 		/// <summary>
 		/// A result table as Save Data writes it: two header lines, then a row per
-		/// "Ugs Uls pattern" triple, all with the same diameter (m), T (C) and P (bar-a).
+		/// "Ugs Uls pattern" triple, all with the same diameter (m), T (C) and P (bar-a). A fourth
+		/// word goes into the column after the pattern, which names the fluid.
 		/// </summary>
 		public static string ResultTable(string d, string t, string p, params string[] rows)
 		{
@@ -110,7 +111,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 			{
 				string[] row = rows[i].Split(' ');
 				lines[i + 2] = d + "\t" + t + "\t" + p + "\t10\t875.49\t79.23\t2\t0.2\t" + row[0] + "\t" + row[1] + "\t"
-					+ row[2].Replace('_', ' ') + "\t\t\tP0601.avi";
+					+ row[2].Replace('_', ' ') + "\t" + (row.Length > 3 ? row[3] : "") + "\t\tP0601.avi";
 			}
 			return Write(lines);
 		}
