@@ -110,7 +110,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message, "Cannot read " + fileName);
+				MessageBox.Show(fileName + "\n" + ex.Message, "Cannot read the result table");
 				return false;
 			}
 		}

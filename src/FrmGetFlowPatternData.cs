@@ -369,7 +369,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			catch (Exception ex)
 			{
 				// A log that cannot be read is reported, and the record shown stays.
-				MessageBox.Show(ex.Message, "Cannot read the log");
+				MessageBox.Show(DataResource + "\n" + ex.Message, "Cannot read the log");
 				return;
 			}
 
