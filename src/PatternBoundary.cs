@@ -1253,7 +1253,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			{
 				for(int j=0; j<1000; j++)
 				{
-					while (SlugChurnBoundaryE1[crossRegionE2].Y<=BubblySlugBoundaryE[j].Y)
+					// A line that the bubbly / slug line does not cross keeps its own end.
+					while (crossRegionE2<EndPoint && SlugChurnBoundaryE1[crossRegionE2].Y<=BubblySlugBoundaryE[j].Y)
 						crossRegionE2++;
 					if (SlugChurnBoundaryE1[crossRegionE2].X<=BubblySlugBoundaryE[j].X) break;
 				}

@@ -222,6 +222,21 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 		}
 
 		[Fact]
+		public void CheckModelsDrawsSteamWaterWhereModelEsSlugChurnLineMeetsNoBubblySlugLine()
+		{
+			FrmFlowPatternGraph graph = GraphWithDefaultAxes();
+			TestFiles.Call(graph, "ShowCoordinate");
+			PatternBoundary steamWater = new PatternBoundary(0.0254, "SteamWater34.5bar");
+
+			TestFiles.Call(graph, "DrawModelBoundaries", steamWater, 0.3);
+
+			int start, end;
+			steamWater.GetSlugChurnBoundaryE1(out start, out end);
+			Assert.True(steamWater.SlugChurnBoundaryE1[end].Y > 0);
+			graph.Dispose();
+		}
+
+		[Fact]
 		public void LengthToDiameterRatioMovesModelBsSlugChurnLine()
 		{
 			SetBoundaryFlags(false);
