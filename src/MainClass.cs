@@ -9,7 +9,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 	{
 		private System.Windows.Forms.MenuItem menuR134A;
 		private System.Windows.Forms.MenuItem menuR134AProperties;
-		private System.Windows.Forms.MainMenu mainMenul;
+		private System.Windows.Forms.MainMenu mainMenu1;
 		private System.Windows.Forms.MenuItem menuData;
 		private System.Windows.Forms.MenuItem menuDataCreatTxt;
 		private System.Windows.Forms.MenuItem menuMap;
@@ -64,7 +64,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.mainMenul = new System.Windows.Forms.MainMenu();
+			this.mainMenu1 = new System.Windows.Forms.MainMenu();
 			this.menuR134A = new System.Windows.Forms.MenuItem();
 			this.menuR134AProperties = new System.Windows.Forms.MenuItem();
 			this.menuData = new System.Windows.Forms.MenuItem();
@@ -84,9 +84,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			this.menuAnalysisUncertainty = new System.Windows.Forms.MenuItem();
 			this.menuExit = new System.Windows.Forms.MenuItem();
 			// 
-			// mainMenul
+			// mainMenu1
 			// 
-			this.mainMenul.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					  this.menuR134A,
 																					  this.menuData,
 																					  this.menuMap,
@@ -223,7 +223,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(348, 285);
-			this.Menu = this.mainMenul;
+			this.Menu = this.mainMenu1;
 			this.Name = "MainClass";
 			this.Text = "Main Program";
 

@@ -12,7 +12,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis.Tests
 			MainClass main = new MainClass();
 			main.Show();
 
-			MainMenu menu = (MainMenu)TestFiles.Get(main, "mainMenul");
+			MainMenu menu = (MainMenu)TestFiles.Get(main, "mainMenu1");
 			Assert.Equal(new[] { "R134A", "Data", "Map", "Analysis", "Exit" }, menu.MenuItems.Cast<MenuItem>().Select(item => item.Text));
 			// the map can be drawn, checked or compared only once its axes are set
 			Assert.False(((MenuItem)TestFiles.Get(main, "menuMapDrawing")).Enabled);
