@@ -191,7 +191,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		}
 		private string getFlowState(double Um)
 		{
-			double Re, Rel;
+			double Rel;
 			string state;
 			Rel = (Rol*Um*d)/Mul;
 			// 1502 is the laminar/turbulent switch Reynolds number, shared by every
@@ -384,7 +384,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			
 			StartPoint = 0;
 			int i=StartPoint;
-			int bubbly_regionB=0, crossRegionB;
+			int bubbly_regionB=0;
 			do
 			{
 				Ugs[i] = Math.Pow(10, Math.Log10(MinUgs)+i*Xstep);
@@ -409,14 +409,13 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		}
 		public void  GetDispersedbubbleChurnBoundaryB(out int StartPoint, out int EndPoint)
 		{
-			int crossChurnregion, crossBubbyregion;
 			double[] Ugs = new double[GridNumber];
 			double[] Uls = new double[GridNumber];
 			double c;
 			
 			StartPoint = 0;
 			int i=StartPoint;
-			int churn_regionB=0, buffer_regionB=0;
+			int buffer_regionB=0;
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
@@ -463,7 +462,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			b = 1.53*Math.Pow(g*St*(Rol-Rog)/Rol/Rol,criticalVoidFraction0);
 			StartPoint = 0;
 			int i=StartPoint;
-			int crossRegionB, crossRegionC, boundary_regionB=StartPoint;
+			int boundary_regionB=StartPoint;
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
@@ -496,14 +495,11 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] Uls = new double[GridNumber];
 			double b;
 			double Ld=0;
-			int crossPoint=0;
 
 			b = 1.53*Math.Pow(g*St*(Rol-Rog)/Rol/Rol,criticalVoidFraction0);
 			StartPoint = 0;
-			int i=StartPoint, crossSlugChurnBoundaryB=StartPoint;
-			int churn_regionB=StartPoint,crossSlungbraid_regionB=StartPoint, slungbraid_regionB=StartPoint;
+			int i=StartPoint;
 			int buffer_regionB=StartPoint,dispersedbubble_regionB=StartPoint,crossDispersedregionB=StartPoint;
-			int bubbly_regionB=StartPoint;
 			// Diameter in units of 10 µm, rounded so that 0.0011 m gives 110. Only the four tested
 			// diameters get their own L/D ratio; anything else falls back to LDratioDefault.
 			double M = Math.Round(100000*d);
@@ -589,8 +585,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			c1 = 1.2-0.2*Math.Sqrt(Rog/Rol);
 			c2 = Math.Sqrt(2)*Math.Pow(St*g*(Rol-Rog)/Rol/Rol,criticalVoidFraction0)*Math.Pow(0.7,1.75)/c1;
 			StartPoint = 0;
-			int i=StartPoint, boundary_regionC=StartPoint;
-			int crossRegionC, regionC=StartPoint, crossBBSBpoint;
+			int i=StartPoint;
 
 			do
 			{
@@ -604,8 +599,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		}
 		public void  GetSlugChurnBoundaryC(out int StartPoint, out int EndPoint)
 		{
-			double[] Ugs1 = new double[GridNumber];
-			double[] Ugs2 = new double[GridNumber];
 			double[] Ugs = new double[GridNumber];
 			double[] Uls = new double[GridNumber];
 			double c1, c2, c3;
@@ -617,7 +610,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double UsL, UL=10, UL1;
 			UsL = MinUls;
 			StartPoint = 0;
-			int i=StartPoint, crossRegionC, regionC=StartPoint;
+			int i=StartPoint;
 			do
 			{
 				// First loop marches the total velocity UL until the curve's liquid velocity
@@ -660,7 +653,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			c = Mul/Math.Sqrt(Rol*St*Math.Sqrt(St/g/(Rol-Rog)));
 			cc = Math.Pow(St*g*(Rol-Rog)/Math.Pow(Rog,2),criticalVoidFraction0)*Math.Pow(c, -0.2);
 			StartPoint = 0;
-			int i=StartPoint, crossRegionC=StartPoint, boundary_regionC=StartPoint;
+			int i=StartPoint, crossRegionC=StartPoint;
 			int boundary_regionC2=StartPoint;
 			do
 			{
@@ -696,7 +689,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		}
 		public void  GetChurnAnnularBoundaryC(out int StartPoint, out int EndPoint)
 		{
-			double[] Ugs1 = new double[GridNumber];
 			double[] Ugs = new double[GridNumber];
 			double[] Uls = new double[GridNumber];
 			double c1, c2, c3;
@@ -708,7 +700,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double Uls1, UL, UL1;
 			UL = 1;
 			StartPoint = 0;
-			int i=StartPoint, crossRegionC=StartPoint, boundary_regionC2=StartPoint;
+			int i=StartPoint, crossRegionC=StartPoint;
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
@@ -741,7 +733,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		}
 		public void  GetBubblyPlugChurnBoundaryD(out int StartPoint, out int EndPoint)
 		{
-			double[] Ugs0 = new double[GridNumber];
 			double[] Ugs = new double[GridNumber];
 			double[] Uls = new double[GridNumber];
 			double c;
@@ -749,7 +740,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			c = 1.15*Math.Pow(g*St*(Rol-Rog)/Rol/Rol,criticalVoidFraction0);
 			StartPoint = 0;
 			int i=StartPoint, crossRegionD=StartPoint, crossRegionD2=StartPoint;
-			int boundary_regionD=StartPoint;
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
@@ -787,7 +777,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			
 			StartPoint = 0;
 			int i=StartPoint;
-			int crossRegionD=StartPoint,crossRegionD2=StartPoint,crossRegionD3=StartPoint;
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
@@ -825,8 +814,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			
 			StartPoint = 0;
 			int i=StartPoint;
-			int crossRegionD=StartPoint, crossRegionD1=StartPoint,crossRegionD2=StartPoint;
-			int crossBBPCpoint=StartPoint,boundary_region=StartPoint;
 			do
 			{
 				Ugs[i] = Math.Pow(10, Math.Log10(MinUgs)+i*Xstep);
@@ -886,7 +873,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] Ugs = new double[GridNumber];
 			double[] Uls = new double[GridNumber];
 			double S;
-			double a, c1, b;
+			double c1;
 			double gosc, d1, d2, d3, d4;
 			double ULgsc=0;
 			
@@ -895,7 +882,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			d1 = Math.Sqrt(Rog)/S/Math.Sqrt(g*d*(Rol-Rog));
 			d2 = 0.35*S*Math.Sqrt(g*d*(Rol-Rog)/Rol);
 			StartPoint = 0;
-			int i=StartPoint, boundary_regionD=StartPoint, slug_regionD=StartPoint;
+			int i=StartPoint, boundary_regionD=StartPoint;
 
 			double QL;
 			do
@@ -936,7 +923,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 
 			StartPoint = 0;
 			int i=StartPoint;
-			int crossRegionD=StartPoint,crossRegionD2=StartPoint;
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
@@ -1002,7 +988,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				i++;
 			} while (Ugs[i-1]<MaxUgs && Uls[i-1]<MaxUls);
 			EndPoint = i-1;
-			int crossRegionE=0, crossRegionE2=0;
+			int crossRegionE2=0;
 			if (FrmFlowPatternGraph.isBoundaryE4Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1020,7 +1006,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] Uls = new double[GridNumber];
 			double[] UM = new double[GridNumber];
 			double[] Uls2 = new double[GridNumber];
-			double UM1, b, c, e, f, h, j, d1=1;
+			double UM1, b, c, h, j, d1=1;
 			double n=0.45, k=4, A=0.5, a=(double)1/3;
 			b = 2*Math.Sqrt(0.4*St/((Rol-Rog)*g));
 			c = 0.5*this.d;
@@ -1202,7 +1188,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] Ugs1 = new double[GridNumber];
 			double[] Uls = new double[GridNumber];
 
-			double Um1, f, Um, Re, a, c;
+			double Um1, f, Um;
 			StartPoint = 0;
 			int i=StartPoint;
 			Um = 1;
@@ -1223,7 +1209,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				i++;
 			} while (Ugs1[i-1]<MaxUgs && Uls[i-1]<MaxUls && Ugs1[i-1]>MinUgs);
 			EndPoint = i-2;
-			int crossRegion=0, Region=0;
+			int Region=0;
 			if (FrmFlowPatternGraph.isBoundaryE7Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1234,7 +1220,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				}
 				StartPoint = Region;
 			}
-			int crossRegionE3=0, Region3=0;
+			int Region3=0;
 			if (FrmFlowPatternGraph.isBoundaryE8Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1248,7 +1234,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			// Overrides both assignments above with the later of the two crossings, whether or not
 			// each flag was set; an unset flag contributes 0.
 			StartPoint = Math.Max(Region, Region3);
-			int crossRegionE=0, crossRegionE2=0;
+			int crossRegionE2=0;
 			if (FrmFlowPatternGraph.isBoundaryE1Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1282,7 +1268,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				i++;
 			} while (Ugs2[i-1]<MaxUgs && Uls[i-1]<MaxUls);
 			EndPoint = i-2;
-			int crossRegionE2=0, crossRegionE1=0;
+			int crossRegionE2=0;
 			if (FrmFlowPatternGraph.isBoundaryE3Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1293,7 +1279,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				}
 				EndPoint = crossRegionE2;
 			}
-			int crossRegionE3=0, Region3=0;
+			int Region3=0;
 			if (FrmFlowPatternGraph.isBoundaryE8Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1329,7 +1315,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				i++;
 			} while (Ugs3[i-1]<MaxUgs && Uls[i-1]<MaxUls);
 			EndPoint = i-2;
-			int crossRegionE3=0, crossRegionE2=0;
+			int crossRegionE3=0;
 			if (FrmFlowPatternGraph.isBoundaryE7Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1342,7 +1328,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			}
 			else
 				crossRegionE3=EndPoint;
-			int crossRegionE=0, crossRegionE1=0;
+			int crossRegionE=0;
 			if (FrmFlowPatternGraph.isBoundaryE3Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1374,7 +1360,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				i++;
 			} while (Uls[i-1]<MaxUls);
 			EndPoint = i-1;
-			int crossRegionE=0, crossRegionE2=0;
+			int crossRegionE2=0;
 			if (FrmFlowPatternGraph.isBoundaryE6Valid)
 			{
 				for(int j=0; j<1000; j++)
@@ -1424,7 +1410,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			b = 1.53*Math.Pow(g*St*(Rol-Rog)/Rol/Rol,criticalVoidFraction0);
 			StartPoint = 0;
 			int i=StartPoint;
-			int crossRegionF,crossBBSBpoint, boundary_regionF=StartPoint;
+			int boundary_regionF=StartPoint;
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
@@ -1456,7 +1442,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] Uls = new double[GridNumber];
 			double[] UM = new double[GridNumber];
 			double[] Uls2 = new double[GridNumber];
-			double UM1, b, c, e, f, h, j, d1=1;
+			double UM1, b, c, h, j, d1=1;
 			double n=0.45, k=4, A=0.5, a=(double)1/3;
 			b = 2*Math.Sqrt(0.4*St/((Rol-Rog)*g));
 			c = 0.5*this.d;
@@ -1595,7 +1581,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] Uls = new double[GridNumber];
 			
 			StartPoint = 0;
-			int i=StartPoint, crossRegionF=StartPoint, crossRegionF2=StartPoint;
+			int i=StartPoint;
 			int crossRegionF3=StartPoint;
 			do
 			{
@@ -1637,7 +1623,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] Uls = new double[GridNumber];
 
 			StartPoint = 0;
-			int i=StartPoint, crossRegionF=StartPoint, Region=StartPoint;
+			int i=StartPoint, Region=StartPoint;
 			double Um1, f, Um;
 			Um = 1.0;
 			do
