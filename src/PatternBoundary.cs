@@ -279,7 +279,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				BubblyDispersedbubbleBoundary[i].X = (float)Ugs[i];
 				BubblyDispersedbubbleBoundary[i].Y = (float)Uls[i];
 				i++;
-			} while (Uls[i-1]>(double)0.48/criticalVoidFraction1*Ugs[i-1]);
+			} while (Uls[i-1]>0.48/criticalVoidFraction1*Ugs[i-1]);
 			// Ends at the first point on or below the dispersed-bubble/churn line Uls =
 			// (0.48/0.52)·Ugs, where GetDispersedbubbleChurnBoundary starts that line.
 			EndPoint = i-1;
@@ -303,7 +303,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			{
 				Ugs[i] = Math.Pow(10, Math.Log10(MinUgs)+i*Xstep);
 				// Straight line through the origin: Uls = (0.48/0.52)·Ugs ≈ 0.923·Ugs.
-				Uls[i] = (double)0.48/criticalVoidFraction1*Ugs[i];
+				Uls[i] = 0.48/criticalVoidFraction1*Ugs[i];
 				DispersedbubbleChurnBoundary[i].X = (float)Ugs[i];
 				DispersedbubbleChurnBoundary[i].Y = (float)Uls[i];
 				i++;
@@ -450,7 +450,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				}
 				EndPoint = j;
 				if (EndPoint>999)
-					EndPoint = 999-1;
+					EndPoint = 998;
 			}
 		}
 		public void  GetBubblySlugBoundaryB(out int StartPoint, out int EndPoint)
@@ -503,15 +503,15 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			// Diameter in units of 10 µm, rounded so that 0.0011 m gives 110. Only the four tested
 			// diameters get their own L/D ratio; anything else falls back to LDratioDefault.
 			double M = Math.Round(100000*d);
-			if (M==(double)110) Ld = LDratio110;
-			else if (M==(double)201) Ld = LDratio201;
-			else if (M==(double)288) Ld = LDratio288;
-			else if (M==(double)426) Ld = LDratio426;
+			if (M==110) Ld = LDratio110;
+			else if (M==201) Ld = LDratio201;
+			else if (M==288) Ld = LDratio288;
+			else if (M==426) Ld = LDratio426;
 			else Ld = LDratioDefault;
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
-				Ugs1[i] = (double)(Ld/40.6-0.22)*Math.Sqrt(g*d)-Uls[i];
+				Ugs1[i] = (Ld/40.6-0.22)*Math.Sqrt(g*d)-Uls[i];
 				Ugs2[i] = criticalVoidFraction0*(Uls[i]/(1-criticalVoidFraction0)+b);
 				// The slug–churn line follows whichever of the two criteria needs the larger gas
 				// velocity.
@@ -590,7 +590,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
-				Ugs[i] = (Uls[i]+c2)/((double)1/criticalVoidFraction2/c1-1);
+				Ugs[i] = (Uls[i]+c2)/(1/criticalVoidFraction2/c1-1);
 				BubblySlugBoundaryC[i].X = (float)Ugs[i];
 				BubblySlugBoundaryC[i].Y = (float)Uls[i];
 				i++;
@@ -605,7 +605,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			
 			c1 = 1.2-0.2*Math.Sqrt(Rog/Rol);
 			c2 = 0.35*Math.Sqrt((Rol-Rog)*g*d/Rol);
-			c3 = 0.75*Math.Sqrt((Rol-Rog)*g*d/Rol)*Math.Pow((Rol-Rog)*g*d*d*d/(Rol*Math.Pow(Mul/Rol, 2.0)), 0.055555555555555552);
+			c3 = 0.75*Math.Sqrt((Rol-Rog)*g*d/Rol)*Math.Pow((Rol-Rog)*g*d*d*d/(Rol*Math.Pow(Mul/Rol, 2.0)), 1.0/18);
 
 			double UsL, UL=10, UL1;
 			UsL = MinUls;
@@ -695,7 +695,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			
 			c1 = 1.2-0.2*Math.Sqrt(Rog/Rol);
 			c2 = 0.35*Math.Sqrt((Rol-Rog)*g*d/Rol);
-			c3 = 0.75*Math.Sqrt((Rol-Rog)*g*d/Rol)*Math.Pow((Rol-Rog)*g*d*d*d/(Rol*Math.Pow(Mul/Rol, 2)), 0.055555555555555552);
+			c3 = 0.75*Math.Sqrt((Rol-Rog)*g*d/Rol)*Math.Pow((Rol-Rog)*g*d*d*d/(Rol*Math.Pow(Mul/Rol, 2)), 1.0/18);
 
 			double Uls1, UL, UL1;
 			UL = 1;
@@ -877,7 +877,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double gosc, d1, d2, d3, d4;
 			double ULgsc=0;
 			
-			S = 3.141592653589793*d*d/4;
+			S = Math.PI*d*d/4;
 			gosc = Math.Sqrt(Rol)/S/Math.Sqrt(g*d*(Rol-Rog));
 			d1 = Math.Sqrt(Rog)/S/Math.Sqrt(g*d*(Rol-Rog));
 			d2 = 0.35*S*Math.Sqrt(g*d*(Rol-Rog)/Rol);
@@ -889,7 +889,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			{
 				ULgsc += MinUls*S;
 				d3 = Math.Pow(PatternBoundary.plugChurnTransitionConstant-Math.Sqrt(ULgsc*gosc), 2)/d1;
-				d4 = Math.Pow((3*ULgsc*Mul/(3.141592653589793*g*d*Rol)), (double)1/3);
+				d4 = Math.Pow((3*ULgsc*Mul/(Math.PI*g*d*Rol)), 1.0/3);
 				c1 = 1-4*d4/d;
 				QL = d3-c1*(1.2*(d3-ULgsc)+d2);
 			} while (QL<0);
@@ -951,10 +951,10 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				{
 					C2 = 0.138;
 					C3 = 0.344;
-					if (Math.Abs(d-0.0011)<0.00001) L = (double)0.006;
-					if (Math.Abs(d-0.00201)<0.00001) L = (double)0.012;
-					if (Math.Abs(d-0.00288)<0.00001) L = (double)0.025;
-					if (Math.Abs(d-0.00426)<0.00001) L = (double)0.048;
+					if (Math.Abs(d-0.0011)<0.00001) L = 0.006;
+					if (Math.Abs(d-0.00201)<0.00001) L = 0.012;
+					if (Math.Abs(d-0.00288)<0.00001) L = 0.025;
+					if (Math.Abs(d-0.00426)<0.00001) L = 0.048;
 					break;
 				}
 				case "Air-Water":
@@ -1007,7 +1007,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] UM = new double[GridNumber];
 			double[] Uls2 = new double[GridNumber];
 			double UM1, b, c, h, j, d1=1;
-			double n=0.45, k=4, A=0.5, a=(double)1/3;
+			double n=0.45, k=4, A=0.5, a=1.0/3;
 			b = 2*Math.Sqrt(0.4*St/((Rol-Rog)*g));
 			c = 0.5*this.d;
 			switch (Fluid)
@@ -1075,7 +1075,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					{
 						if (Math.Abs(p-600000)<50000)
 						{
-							c = 0.0010500000000000002;
+							c = 1.05/1000;
 							d1 = 0.299;
 						}
 						if (Math.Abs(p-1000000)<50000)
@@ -1085,7 +1085,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 						}
 						if (Math.Abs(p-1400000)<50000)
 						{
-							c = 0.0011799999999999998;
+							c = 1.18/1000;
 							d1 = 0.562;
 						}
 					}
@@ -1153,7 +1153,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				}
 				EndPoint = crossRegionE2;
 				if (EndPoint>999)
-					EndPoint = 999-1;
+					EndPoint = 998;
 			}
 		}
 		public void  GetDispersedbubbleChurnBoundaryE(out int StartPoint, out int EndPoint)
@@ -1257,9 +1257,9 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
-				// 2.876… = 1/0.3477, inverting a fitted power law. The result does not depend on
+				// The power 1/0.3477 inverts a fitted power law. The result does not depend on
 				// Uls, so the line is vertical.
-				Ugs2[i] = Math.Pow(Mul*Math.Pow(St, -0.6523)*Math.Pow(10, 1.927), 2.876042565429968);
+				Ugs2[i] = Math.Pow(Mul*Math.Pow(St, -0.6523)*Math.Pow(10, 1.927), 1/0.3477);
 				Ugs2[i] = Math.Sqrt(Ugs2[i]/(Rog*d));
 				if (StartPoint==0 && Ugs2[i]>=MinUgs && Uls[i]>=MinUls)
 					StartPoint = i;
@@ -1306,8 +1306,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				double E = Rol*d*Uls[i]/Mul;
 				double F = Math.Pow(Rog/((Rol-Rog)*g*d), -0.1335);
 				double G = Math.Pow(Rog*d/St, 1.626);
-				// 0.33500… = 1/2.985, inverting a fitted power law in Ugs.
-				Ugs3[i] = Math.Pow(E/(F*G*Math.Pow(10, 1.9089)), 0.33500837520938026);
+				// The power 1/2.985 inverts a fitted power law in Ugs.
+				Ugs3[i] = Math.Pow(E/(F*G*Math.Pow(10, 1.9089)), 1/2.985);
 				if (StartPoint==0 && Ugs3[i]>=MinUgs && Uls[i]>=MinUls)
 					StartPoint = i;
 				SlugChurnBoundaryE3[i].X = (float)Ugs3[i];
@@ -1399,7 +1399,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				EndPoint = crossRegionE2;
 			}
 			if (EndPoint>999)
-				EndPoint = 999-1;
+				EndPoint = 998;
 		}
 		public void  GetBubblySlugBoundaryF(out int StartPoint, out int EndPoint)
 		{
@@ -1443,7 +1443,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			double[] UM = new double[GridNumber];
 			double[] Uls2 = new double[GridNumber];
 			double UM1, b, c, h, j, d1=1;
-			double n=0.45, k=4, A=0.5, a=(double)1/3;
+			double n=0.45, k=4, A=0.5, a=1.0/3;
 			b = 2*Math.Sqrt(0.4*St/((Rol-Rog)*g));
 			c = 0.5*this.d;
 			switch (Fluid)
@@ -1510,7 +1510,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 					{
 						if (Math.Abs(p-600000)<50000)
 						{
-							c = 0.0010500000000000002;
+							c = 1.05/1000;
 							d1 = 0.299;
 						}
 						if (Math.Abs(p-1000000)<50000)
@@ -1520,7 +1520,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 						}
 						if (Math.Abs(p-1400000)<50000)
 						{
-							c = 0.0011799999999999998;
+							c = 1.18/1000;
 							d1 = 0.562;
 						}
 					}
@@ -1572,7 +1572,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				}
 				EndPoint = crossRegionF2;
 				if (EndPoint>999)
-					EndPoint = 999-1;
+					EndPoint = 998;
 			}
 		}
 		public void  GetDispersedbubbleChurnBoundaryF(out int StartPoint, out int EndPoint)
@@ -1614,7 +1614,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				}
 				EndPoint = j;
 				if (EndPoint>999)
-					EndPoint = 999-1;
+					EndPoint = 998;
 			}
 		}
 		public void  GetSlugChurnBoundaryF1(out int StartPoint, out int EndPoint)
@@ -1690,7 +1690,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			do
 			{
 				Uls[i] = Math.Pow(10, Math.Log10(MinUls)+i*Ystep);
-				Ugs[i] = Math.Pow(Mul*Math.Pow(St, -0.6523)*Math.Pow(10, 1.927), 2.876042565429968);
+				Ugs[i] = Math.Pow(Mul*Math.Pow(St, -0.6523)*Math.Pow(10, 1.927), 1/0.3477);
 				Ugs[i] = Math.Sqrt(Ugs[i]/(Rog*d));
 				if (StartPoint==0 && Ugs[i]>=MinUgs && Uls[i]>=MinUls)
 					StartPoint = i;
@@ -1745,7 +1745,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				// The gas limit is a tenth of MaxUgs, so quality lines stop short of the right
 				// edge.
 				i++;
-			} while (Ugs[i-1]<(double)MaxUgs/10 && Uls[i-1]<MaxUls);
+			} while (Ugs[i-1]<MaxUgs/10 && Uls[i-1]<MaxUls);
 			EndPoint = i-1;
 		}
 		public void  GetConstantQualitiesBoundary(out int StartPoint, out int EndPoint, double Quality, int n)
@@ -1766,7 +1766,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				this.ConstantQualitiesBoundary[n][i].X = (float)Ugs[i];
 				this.ConstantQualitiesBoundary[n][i].Y = (float)Uls[i];
 				i++;
-			} while (Ugs[i-1]<(double)MaxUgs/10 && Uls[i-1]<MaxUls*0.8);
+			} while (Ugs[i-1]<MaxUgs/10 && Uls[i-1]<MaxUls*0.8);
 			EndPoint = i-1;
 		}
 		public void  GetConstantMassFluxBoundary(out int StartPoint, out int EndPoint, double MassFlux, int n)
@@ -1787,7 +1787,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				this.ConstantMassFluxBoundary[n][i].X = (float)Ugs[i];
 				this.ConstantMassFluxBoundary[n][i].Y = (float)Uls[i];
 				i++;
-			} while (Ugs[i-1]<(double)MaxUgs/10 && Uls[i-1]<MaxUls*0.6 && Uls[i-1]>MinUls);
+			} while (Ugs[i-1]<MaxUgs/10 && Uls[i-1]<MaxUls*0.6 && Uls[i-1]>MinUls);
 			EndPoint = i-2;
 		}
 
