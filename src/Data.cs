@@ -283,7 +283,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 			averageT=0;
 			averageP=0;
 			int dataNo=0;
-			int i1=0;
+			int rowCount=0;
 
 			if (multiMapFlag & firstMapFlag)
 			{
@@ -311,15 +311,15 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				Uls[dataNo] = Double.Parse(data[dataNo,9]);
 				flowPattern[dataNo] = data[dataNo,10];
 				dataNo++;
-				i1++;
+				rowCount++;
 			}
 			// This is the index of the null marker, so it is an exclusive end here and the start
 			// slot for the next group.
 			endOfLastGroupDataNo=dataNo;
 			// average dimension values
-			diameter /= i1;	
-			averageT /= i1;	
-			averageP /= i1;	
+			diameter /= rowCount;	
+			averageT /= rowCount;	
+			averageP /= rowCount;	
 		
 			// fluid, from the column after the flow pattern in the group's first row
 			fluid = data[startNo,11];
@@ -478,8 +478,8 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				// A zero Uls gives an infinite ratio.
 				superficialVelocityRatio[i]=Ugs[i]/Uls[i];
 				// massFlowRate is in kg/h, so dividing by 3600 gives kg/s.
-				gasMassFlowRate[i]=quality[i]*massFlowRate[i]/3600;;// in kg/s
-				liquidMassFlowRate[i]=(1-quality[i])*massFlowRate[i]/3600;;//in kg/s
+				gasMassFlowRate[i]=quality[i]*massFlowRate[i]/3600;// in kg/s
+				liquidMassFlowRate[i]=(1-quality[i])*massFlowRate[i]/3600;//in kg/s
 				BakerAirWaterCoordinateX[i]=gasMassFlux[i]/LamdaAirWater;
 				BakerAirWaterCoordinateY[i]=liquidMassFlux[i]*AitaAirWater;
 				BakerR134aCoordinateX[i]=gasMassFlux[i]/LamdaR134a;

@@ -189,7 +189,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         private void checkThermalLoss2()
         {
             double d_in = 0;
-            double l_spacing = 0; ;
+            double l_spacing = 0;
 
             // Any diameter text not listed leaves both constants at zero, so the correction
             // vanishes and only the logged loss remains.
@@ -365,14 +365,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double m_Arihtmetic = 0;
+                double m_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    m_Arihtmetic = m_Arihtmetic + (validDataFlag[k] ? m[k] : 0);
+                    m_Sum = m_Sum + (validDataFlag[k] ? m[k] : 0);
 
-                double m_return = m_Arihtmetic / validDataNum;
-
-                return m_return;
+                return m_Sum / validDataNum;
             }
         }
 
@@ -380,14 +378,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double power1_Arihtmetic = 0;
+                double power1_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    power1_Arihtmetic = power1_Arihtmetic + (validDataFlag[k] ? power1[k] : 0);
+                    power1_Sum = power1_Sum + (validDataFlag[k] ? power1[k] : 0);
 
-                double power1_return = power1_Arihtmetic / validDataNum;
-
-                return power1_return;
+                return power1_Sum / validDataNum;
             }
         }
 
@@ -395,14 +391,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double power2_Arihtmetic = 0;
+                double power2_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    power2_Arihtmetic = power2_Arihtmetic + (validDataFlag[k] ? power2[k] : 0);
+                    power2_Sum = power2_Sum + (validDataFlag[k] ? power2[k] : 0);
 
-                double power2_return = power2_Arihtmetic / validDataNum;
-
-                return power2_return;
+                return power2_Sum / validDataNum;
             }
         }
 
@@ -410,14 +404,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double dp_Arihtmetic = 0;
+                double dp_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    dp_Arihtmetic = dp_Arihtmetic + (validDataFlag[k] ? dp[k] : 0);
+                    dp_Sum = dp_Sum + (validDataFlag[k] ? dp[k] : 0);
 
-                double dp_return = dp_Arihtmetic / validDataNum;
-
-                return dp_return;
+                return dp_Sum / validDataNum;
             }
         }
 
@@ -425,14 +417,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double p2_Arihtmetic = 0;
+                double p2_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    p2_Arihtmetic = p2_Arihtmetic + (validDataFlag[k] ? p2[k] : 0);
+                    p2_Sum = p2_Sum + (validDataFlag[k] ? p2[k] : 0);
 
-                double p2_return = p2_Arihtmetic / validDataNum;
-
-                return p2_return;
+                return p2_Sum / validDataNum;
             }
         }
 
@@ -440,14 +430,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double t2_Arihtmetic = 0;
+                double t2_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    t2_Arihtmetic = t2_Arihtmetic + (validDataFlag[k] ? t2[k] : 0);
+                    t2_Sum = t2_Sum + (validDataFlag[k] ? t2[k] : 0);
 
-                double t2_return = t2_Arihtmetic / validDataNum;
-
-                return t2_return;
+                return t2_Sum / validDataNum;
             }
         }
 
@@ -455,14 +443,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double p3_Arihtmetic = 0;
+                double p3_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    p3_Arihtmetic = p3_Arihtmetic + (validDataFlag[k] ? p3[k] : 0);
+                    p3_Sum = p3_Sum + (validDataFlag[k] ? p3[k] : 0);
 
-                double p3_return = p3_Arihtmetic / validDataNum;
-
-                return p3_return;
+                return p3_Sum / validDataNum;
             }
         }
 
@@ -470,14 +456,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double t3_Arihtmetic = 0;
+                double t3_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    t3_Arihtmetic = t3_Arihtmetic + (validDataFlag[k] ? t3[k] : 0);
+                    t3_Sum = t3_Sum + (validDataFlag[k] ? t3[k] : 0);
 
-                double t3_return = t3_Arihtmetic / validDataNum;
-
-                return t3_return;
+                return t3_Sum / validDataNum;
             }
         }
 
@@ -485,14 +469,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double p4_Arihtmetic = 0;
+                double p4_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    p4_Arihtmetic = p4_Arihtmetic + (validDataFlag[k] ? p4[k] : 0);
+                    p4_Sum = p4_Sum + (validDataFlag[k] ? p4[k] : 0);
 
-                double p4_return = p4_Arihtmetic / validDataNum;
-
-                return p4_return;
+                return p4_Sum / validDataNum;
             }
         }
 
@@ -500,14 +482,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double t4_Arihtmetic = 0;
+                double t4_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    t4_Arihtmetic = t4_Arihtmetic + (validDataFlag[k] ? t4[k] : 0);
+                    t4_Sum = t4_Sum + (validDataFlag[k] ? t4[k] : 0);
 
-                double t4_return = t4_Arihtmetic / validDataNum;
-
-                return t4_return;
+                return t4_Sum / validDataNum;
             }
         }
 
@@ -515,14 +495,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double p0_Arihtmetic = 0;
+                double p0_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    p0_Arihtmetic = p0_Arihtmetic + (validDataFlag[k] ? p0[k] : 0);
+                    p0_Sum = p0_Sum + (validDataFlag[k] ? p0[k] : 0);
 
-                double p0_return = p0_Arihtmetic / validDataNum;
-
-                return p0_return;
+                return p0_Sum / validDataNum;
             }
         }
 
@@ -530,28 +508,24 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double t0_Arihtmetic = 0;
+                double t0_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    t0_Arihtmetic = t0_Arihtmetic + (validDataFlag[k] ? t0[k] : 0);
+                    t0_Sum = t0_Sum + (validDataFlag[k] ? t0[k] : 0);
 
-                double t0_return = t0_Arihtmetic / validDataNum;
-
-                return t0_return;
+                return t0_Sum / validDataNum;
             }
         }
         public double P
         {
             get
             {
-                double p_Arihtmetic = 0;
+                double p_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    p_Arihtmetic = p_Arihtmetic + (validDataFlag[k] ? p[k] : 0);
+                    p_Sum = p_Sum + (validDataFlag[k] ? p[k] : 0);
 
-                double p_return = p_Arihtmetic / validDataNum;
-
-                return p_return;
+                return p_Sum / validDataNum;
             }
         }
 
@@ -559,14 +533,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
         {
             get
             {
-                double t_Arihtmetic = 0;
+                double t_Sum = 0;
 
                 for (int k = 0; k < SourceData.groupNum; k++)
-                    t_Arihtmetic = t_Arihtmetic + (validDataFlag[k] ? t[k] : 0);
+                    t_Sum = t_Sum + (validDataFlag[k] ? t[k] : 0);
 
-                double t_return = t_Arihtmetic / validDataNum;
-
-                return t_return;
+                return t_Sum / validDataNum;
             }
         }
     }
