@@ -252,8 +252,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
             {
                 // Stored value is in millimetres as typed; dividing by 1000 gives metres, e.g. 25
                 // mm becomes 0.025. Stays 0 if Return never completed.
-                double temp=setDiameter/1000.0;
-                return temp;
+                return setDiameter/1000.0;
 
             }
         }

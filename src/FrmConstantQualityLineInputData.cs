@@ -146,8 +146,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 				
 				// Returned exactly as entered, with no conversion; 0 if the dialog was closed with
 				// Exit before any successful Return.
-				double temp=setQuality;
-				return temp;
+				return setQuality;
 
 			}		
 		}

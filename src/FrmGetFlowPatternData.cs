@@ -344,14 +344,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		/// </summary>
 		private void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			string[] strSplit = new String[6];
-			char[] num = new char[16];
 			DataResource = openFileDialog1.FileName;
-			strSplit = DataResource.Split('\\');
+			string[] strSplit = DataResource.Split('\\');
 			// Only the file name, the last part of the path, is used, not the folder part.
-			num = strSplit[strSplit.Length-1].ToCharArray();
-			num[11] = (char)(num[11]+1);
-			openFileDialog1.FileName = strSplit[strSplit.Length-1].Remove(11,5) + num[11].ToString();
+			char[] nameChars = strSplit[strSplit.Length-1].ToCharArray();
+			nameChars[11] = (char)(nameChars[11]+1);
+			openFileDialog1.FileName = strSplit[strSplit.Length-1].Remove(11,5) + nameChars[11].ToString();
 		}
 
 		private void cmdGetData_Click(object sender, System.EventArgs e)

@@ -387,7 +387,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
             txtSatTemp.Text = (satTemp == -999) ? "" : Math.Round(satTemp - 273.15, 2).ToString();
             txtSatPres.Text = (satPres == -999) ? "" : Math.Round(satPres / 1.0e5, 2).ToString();
             // The state has no -999 check and is shown as returned.
-            txtState.Text = state.ToString();
+            txtState.Text = state;
             txtLiquidDensity.Text = (liquidDensity == -999) ? "" : Math.Round(liquidDensity, 2).ToString();
             txtVapourDensity.Text = (vapourDensity == -999) ? "" : Math.Round(vapourDensity, 2).ToString();
             txtLiquidEnthalpy.Text = (liquidEnthalpy == -999) ? "" : Math.Round(liquidEnthalpy, 2).ToString();

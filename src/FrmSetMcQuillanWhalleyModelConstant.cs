@@ -100,7 +100,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
             this.cmdExit.Text = "Exit";
             this.cmdExit.Click += new System.EventHandler(this.cmdExit_Click);
             // 
-            // FrmConstantQualityLineInputData
+            // FrmSetMcQuillanWhalleyModelConstant
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(192, 94);
@@ -109,7 +109,7 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
                                                                           this.cmdReturn,
                                                                           this.txtConstant,
                                                                           this.labConstant});
-            this.Name = "FrmConstantQualityLineInputData";
+            this.Name = "FrmSetMcQuillanWhalleyModelConstant";
             this.Text = "Quality Input";
             this.ResumeLayout(false);
 

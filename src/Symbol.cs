@@ -3,7 +3,6 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using Microsoft.Win32;
 
 	/// <summary>
 	/// Legend markers for a flow-pattern map. Each regime method draws one marker of symbolSize
@@ -102,12 +101,12 @@ namespace OBMERA.QUANOVEX.FlowPattern.DataAnalysis
 		/// </summary>
 		protected void bubblySymbol(double x, double y)
 		{
-			Graphics cDC = CreateGraphics();		
+			Graphics coordinateSystem = CreateGraphics();		
 			Pen redPen = new Pen(Color.Red, 1);
 
-			cDC.DrawEllipse(redPen, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
+			coordinateSystem.DrawEllipse(redPen, mapLocation(x, y).X - symbolSize/2, mapLocation(x, y).Y - symbolSize/2, symbolSize, symbolSize);
 			redPen.Dispose();
-			cDC.Dispose();
+			coordinateSystem.Dispose();
 		}
 
 		protected void bubbleSymbol(double x, double y)
